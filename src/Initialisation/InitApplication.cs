@@ -39,7 +39,6 @@ namespace Initialisation
             }
             {
                 bool blnInit = false;
-                strErr = string.Empty;
 
                 // The outcome of data preparation (blnInit, strErr) is discarded and any exception
                 // is swallowed, so licence checkout always follows.
@@ -52,7 +51,6 @@ namespace Initialisation
                 }
             }
             {
-                strErr = string.Empty;
                 m_SecServer = new SecServerClass();
                 m_SecCB = null;
                 m_Importance = default(LicenseImportance_enum);
